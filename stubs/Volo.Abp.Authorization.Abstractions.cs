@@ -1,6 +1,7 @@
 // Stand-in for the Volo.Abp.Authorization.Abstractions package, which the NuGet registry here does
 // not serve: the permission definition types that this project's provider uses.
 using System.Collections.Generic;
+using System.Linq;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Localization;
 using Volo.Abp.SimpleStateChecking;
@@ -13,8 +14,7 @@ namespace Volo.Abp.Authorization.Permissions
     }
 
     /// <summary>
-    /// Base of a provider; registered by convention so that a host resolves every provider of the
-    /// application as <see cref="IPermissionDefinitionProvider"/>.
+    /// Registered by convention, so a host resolves every provider as IPermissionDefinitionProvider.
     /// </summary>
     public abstract class PermissionDefinitionProvider : IPermissionDefinitionProvider, ITransientDependency
     {
@@ -31,11 +31,11 @@ namespace Volo.Abp.Authorization.Permissions
     /// </summary>
     public class PermissionDefinitionContext : IPermissionDefinitionContext
     {
-        public Dictionary<string, PermissionGroupDefinition> Groups { get; } = new Dictionary<string, PermissionGroupDefinition>();
+        public Dictionary<string, PermissionGroupDefinition> Groups { get; } = new();
 
         public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName = null)
         {
-            var group = new PermissionGroupDefinition(name, displayName);
+            var group = new PermissionGroupDefinition { Name = name, DisplayName = displayName };
             Groups.Add(name, group);
             return group;
         }
@@ -43,19 +43,13 @@ namespace Volo.Abp.Authorization.Permissions
 
     public class PermissionGroupDefinition
     {
-        public string Name { get; }
-        public LocalizableString DisplayName { get; }
-        public List<PermissionDefinition> Permissions { get; } = new List<PermissionDefinition>();
-
-        public PermissionGroupDefinition(string name, LocalizableString displayName)
-        {
-            Name = name;
-            DisplayName = displayName;
-        }
+        public string Name { get; init; }
+        public LocalizableString DisplayName { get; init; }
+        public List<PermissionDefinition> Permissions { get; } = new();
 
         public PermissionDefinition AddPermission(string name, LocalizableString displayName = null)
         {
-            var permission = new PermissionDefinition(name, displayName);
+            var permission = new PermissionDefinition { Name = name, DisplayName = displayName };
             Permissions.Add(permission);
             return permission;
         }
@@ -65,37 +59,25 @@ namespace Volo.Abp.Authorization.Permissions
         /// </summary>
         public List<PermissionDefinition> GetPermissionsWithChildren()
         {
-            var permissions = new List<PermissionDefinition>();
-            AddWithChildren(permissions, Permissions);
-            return permissions;
+            return WithChildren(Permissions).ToList();
         }
 
-        private static void AddWithChildren(List<PermissionDefinition> result, List<PermissionDefinition> permissions)
+        private static IEnumerable<PermissionDefinition> WithChildren(IEnumerable<PermissionDefinition> permissions)
         {
-            foreach (var permission in permissions)
-            {
-                result.Add(permission);
-                AddWithChildren(result, permission.Children);
-            }
+            return permissions.SelectMany(permission => WithChildren(permission.Children).Prepend(permission));
         }
     }
 
     public class PermissionDefinition : IHasSimpleStateCheckers<PermissionDefinition>
     {
-        public string Name { get; }
-        public LocalizableString DisplayName { get; }
-        public List<PermissionDefinition> Children { get; } = new List<PermissionDefinition>();
-        public List<ISimpleStateChecker<PermissionDefinition>> StateCheckers { get; } = new List<ISimpleStateChecker<PermissionDefinition>>();
-
-        public PermissionDefinition(string name, LocalizableString displayName)
-        {
-            Name = name;
-            DisplayName = displayName;
-        }
+        public string Name { get; init; }
+        public LocalizableString DisplayName { get; init; }
+        public List<PermissionDefinition> Children { get; } = new();
+        public List<ISimpleStateChecker<PermissionDefinition>> StateCheckers { get; } = new();
 
         public PermissionDefinition AddChild(string name, LocalizableString displayName = null)
         {
-            var child = new PermissionDefinition(name, displayName);
+            var child = new PermissionDefinition { Name = name, DisplayName = displayName };
             Children.Add(child);
             return child;
         }

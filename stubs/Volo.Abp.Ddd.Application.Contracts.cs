@@ -31,9 +31,6 @@ namespace Volo.Abp.Application.Dtos
         public DateTime? DeletionTime { get; set; }
     }
 
-    /// <summary>
-    /// Paging and sorting input of a list request.
-    /// </summary>
     [Serializable]
     public class PagedAndSortedResultRequestDto
     {
@@ -48,9 +45,6 @@ namespace Volo.Abp.Application.Dtos
         public IReadOnlyList<T> Items { get; set; }
     }
 
-    /// <summary>
-    /// One page of items with the total count of all items.
-    /// </summary>
     [Serializable]
     public class PagedResultDto<T> : ListResultDto<T>
     {

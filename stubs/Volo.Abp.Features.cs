@@ -1,6 +1,7 @@
 // Stand-in for the Volo.Abp.Features package, which the NuGet registry here does not serve: the
 // feature definition types that this project's provider uses and the feature checker.
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Localization;
@@ -14,8 +15,7 @@ namespace Volo.Abp.Features
     }
 
     /// <summary>
-    /// Base of a provider; registered by convention so that a host resolves every provider of the
-    /// application as <see cref="IFeatureDefinitionProvider"/>.
+    /// Registered by convention, so a host resolves every provider as IFeatureDefinitionProvider.
     /// </summary>
     public abstract class FeatureDefinitionProvider : IFeatureDefinitionProvider, ITransientDependency
     {
@@ -32,11 +32,11 @@ namespace Volo.Abp.Features
     /// </summary>
     public class FeatureDefinitionContext : IFeatureDefinitionContext
     {
-        public Dictionary<string, FeatureGroupDefinition> Groups { get; } = new Dictionary<string, FeatureGroupDefinition>();
+        public Dictionary<string, FeatureGroupDefinition> Groups { get; } = new();
 
         public FeatureGroupDefinition AddGroup(string name, LocalizableString displayName = null)
         {
-            var group = new FeatureGroupDefinition(name, displayName);
+            var group = new FeatureGroupDefinition { Name = name, DisplayName = displayName };
             Groups.Add(name, group);
             return group;
         }
@@ -44,27 +44,15 @@ namespace Volo.Abp.Features
 
     public class FeatureGroupDefinition
     {
-        public string Name { get; }
-        public LocalizableString DisplayName { get; }
-        public List<FeatureDefinition> Features { get; } = new List<FeatureDefinition>();
-
-        public FeatureGroupDefinition(string name, LocalizableString displayName)
-        {
-            Name = name;
-            DisplayName = displayName;
-        }
+        public string Name { get; init; }
+        public LocalizableString DisplayName { get; init; }
+        public List<FeatureDefinition> Features { get; } = new();
 
         public FeatureDefinition AddFeature(string name, string defaultValue = null, LocalizableString displayName = null,
             LocalizableString description = null, IStringValueType valueType = null)
         {
-            var feature = new FeatureDefinition
-            {
-                Name = name,
-                DefaultValue = defaultValue,
-                DisplayName = displayName,
-                Description = description,
-                ValueType = valueType
-            };
+            var feature = new FeatureDefinition { Name = name, DefaultValue = defaultValue, DisplayName = displayName,
+                Description = description, ValueType = valueType };
             Features.Add(feature);
             return feature;
         }
@@ -72,11 +60,11 @@ namespace Volo.Abp.Features
 
     public class FeatureDefinition
     {
-        public string Name { get; set; }
-        public string DefaultValue { get; set; }
-        public LocalizableString DisplayName { get; set; }
-        public LocalizableString Description { get; set; }
-        public IStringValueType ValueType { get; set; }
+        public string Name { get; init; }
+        public string DefaultValue { get; init; }
+        public LocalizableString DisplayName { get; init; }
+        public LocalizableString Description { get; init; }
+        public IStringValueType ValueType { get; init; }
     }
 
     public interface IFeatureChecker
@@ -91,8 +79,8 @@ namespace Volo.Abp.Features
     /// </summary>
     public class FeatureChecker : IFeatureChecker, ISingletonDependency
     {
-        private readonly Dictionary<string, FeatureDefinition> _features = new Dictionary<string, FeatureDefinition>();
-        private readonly Dictionary<string, string> _values = new Dictionary<string, string>();
+        private readonly Dictionary<string, FeatureDefinition> _features;
+        private readonly Dictionary<string, string> _values = new();
 
         public FeatureChecker(IEnumerable<IFeatureDefinitionProvider> providers)
         {
@@ -102,13 +90,7 @@ namespace Volo.Abp.Features
                 provider.Define(context);
             }
 
-            foreach (var group in context.Groups.Values)
-            {
-                foreach (var feature in group.Features)
-                {
-                    _features.Add(feature.Name, feature);
-                }
-            }
+            _features = context.Groups.Values.SelectMany(group => group.Features).ToDictionary(feature => feature.Name);
         }
 
         public Task<bool> IsEnabledAsync(string name)

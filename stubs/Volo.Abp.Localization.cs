@@ -7,18 +7,12 @@ namespace Volo.Abp.Localization
 {
     public class LocalizableString
     {
-        public Type ResourceType { get; }
-        public string Name { get; }
-
-        public LocalizableString(Type resourceType, string name)
-        {
-            ResourceType = resourceType;
-            Name = name;
-        }
+        public Type ResourceType { get; init; }
+        public string Name { get; init; }
 
         public static LocalizableString Create<TResource>(string name)
         {
-            return new LocalizableString(typeof(TResource), name);
+            return new LocalizableString { ResourceType = typeof(TResource), Name = name };
         }
 
         public LocalizedString Localize(IStringLocalizerFactory stringLocalizerFactory)
