@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Localization;
 using Volo.Abp;
 using Volo.Abp.Authorization.Permissions;
 using Volo.Abp.Features;
@@ -94,6 +95,18 @@ namespace Zalvotia.Ics.LocalMonitor
             Assert.Equal(new[] { "Ics.LocalMonitor", "Ics.LocalMonitor.EnableModule" }, LocalMonitorFeatures.GetAll().Order());
             Assert.Equal(Permissions.Select(permission => permission.Name).Append("LocalMonitor").Order(),
                 LocalMonitorPermissions.GetAll().Order());
+        }
+
+        [Fact]
+        public void Display_names_come_from_the_resource()
+        {
+            var factory = Get<IStringLocalizerFactory>();
+            var featureGroup = _features.Groups.Values.Single();
+            var feature = featureGroup.Features.Single();
+            var names = Permissions.Select(permission => permission.DisplayName)
+                .Concat(new[] { _permissions.Groups.Values.Single().DisplayName, featureGroup.DisplayName, feature.DisplayName, feature.Description });
+            Assert.All(names, name => Assert.False(name.Localize(factory).ResourceNotFound, name.Name));
+            Assert.Equal("Cameras", Permissions[0].DisplayName.Localize(factory));
         }
 
         public void Dispose()

@@ -1,7 +1,7 @@
 namespace Zalvotia.Ics.LocalMonitor.Localization
 {
     /// <summary>
-    /// The resource type of the module's texts.
+    /// The module's texts, in LocalMonitorResource.resx beside this file.
     /// </summary>
     public class LocalMonitorResource
     {
