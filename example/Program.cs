@@ -18,17 +18,8 @@ var localizer = services.GetRequiredService<IStringLocalizerFactory>();
 var featureChecker = services.GetRequiredService<FeatureChecker>();
 var stateCheckerManager = services.GetRequiredService<ISimpleStateCheckerManager<PermissionDefinition>>();
 
-var features = new FeatureDefinitionContext();
-foreach (var provider in services.GetServices<IFeatureDefinitionProvider>())
-{
-    provider.Define(features);
-}
-
-var permissions = new PermissionDefinitionContext();
-foreach (var provider in services.GetServices<IPermissionDefinitionProvider>())
-{
-    provider.Define(permissions);
-}
+var features = featureChecker.Definitions;
+var permissions = new PermissionDefinitionContext(services.GetServices<IPermissionDefinitionProvider>());
 
 if (args.Length > 0)
 {

@@ -27,11 +27,19 @@ namespace Volo.Abp.Authorization.Permissions
     }
 
     /// <summary>
-    /// Keeps the groups that the providers add, by name.
+    /// Keeps the groups that the given providers add, by name.
     /// </summary>
     public class PermissionDefinitionContext : IPermissionDefinitionContext
     {
         public Dictionary<string, PermissionGroupDefinition> Groups { get; } = new();
+
+        public PermissionDefinitionContext(IEnumerable<IPermissionDefinitionProvider> providers)
+        {
+            foreach (var provider in providers)
+            {
+                provider.Define(this);
+            }
+        }
 
         public PermissionGroupDefinition AddGroup(string name, LocalizableString displayName = null)
         {

@@ -28,11 +28,19 @@ namespace Volo.Abp.Features
     }
 
     /// <summary>
-    /// Keeps the groups that the providers add, by name.
+    /// Keeps the groups that the given providers add, by name.
     /// </summary>
     public class FeatureDefinitionContext : IFeatureDefinitionContext
     {
         public Dictionary<string, FeatureGroupDefinition> Groups { get; } = new();
+
+        public FeatureDefinitionContext(IEnumerable<IFeatureDefinitionProvider> providers)
+        {
+            foreach (var provider in providers)
+            {
+                provider.Define(this);
+            }
+        }
 
         public FeatureGroupDefinition AddGroup(string name, LocalizableString displayName = null)
         {
@@ -82,15 +90,12 @@ namespace Volo.Abp.Features
         private readonly Dictionary<string, FeatureDefinition> _features;
         private readonly Dictionary<string, string> _values = new();
 
+        public FeatureDefinitionContext Definitions { get; }
+
         public FeatureChecker(IEnumerable<IFeatureDefinitionProvider> providers)
         {
-            var context = new FeatureDefinitionContext();
-            foreach (var provider in providers)
-            {
-                provider.Define(context);
-            }
-
-            _features = context.Groups.Values.SelectMany(group => group.Features).ToDictionary(feature => feature.Name);
+            Definitions = new FeatureDefinitionContext(providers);
+            _features = Definitions.Groups.Values.SelectMany(group => group.Features).ToDictionary(feature => feature.Name);
         }
 
         public Task<bool> IsEnabledAsync(string name)

@@ -22,21 +22,14 @@ namespace Zalvotia.Ics.LocalMonitor
     {
         private readonly IAbpApplicationWithInternalServiceProvider _application =
             AbpApplicationFactory.Create<LocalMonitorApplicationContractsModule>();
-        private readonly FeatureDefinitionContext _features = new();
-        private readonly PermissionDefinitionContext _permissions = new();
+        private readonly FeatureDefinitionContext _features;
+        private readonly PermissionDefinitionContext _permissions;
 
         public LocalMonitorModuleTests()
         {
             _application.Initialize();
-            foreach (var provider in Get<IEnumerable<IFeatureDefinitionProvider>>())
-            {
-                provider.Define(_features);
-            }
-
-            foreach (var provider in Get<IEnumerable<IPermissionDefinitionProvider>>())
-            {
-                provider.Define(_permissions);
-            }
+            _features = Get<FeatureChecker>().Definitions;
+            _permissions = new PermissionDefinitionContext(Get<IEnumerable<IPermissionDefinitionProvider>>());
         }
 
         private T Get<T>()
